@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Solribex.Presentation.View.Layout.XamarinForms.Converters;
+using Verion.Presentation.View.Layout.XamarinForms.Converters;
 using Xamarin.Forms;
 
 namespace Messenger.Conversor

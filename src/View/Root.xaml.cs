@@ -6,6 +6,7 @@ using Verion.Presentation.View;
 using Verion.Presentation.View.UseCase;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Void = Verion.Void;
 
 namespace Messenger.View
 {

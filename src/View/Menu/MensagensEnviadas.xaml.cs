@@ -2,9 +2,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Messenger.Core.ViewModel;
 using Messenger.Core.ViewModel.Menu;
-using Solribex;
-using Solribex.Presentation.View;
-using Solribex.Presentation.View.UseCase;
+using Verion;
+using Verion.Presentation.View;
+using Verion.Presentation.View.UseCase;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using Messenger.Core.ViewModel;
-using Messenger.Core.ViewModel.Login;
 using Messenger.Core.ViewModel.Menu;
 using System;
 using System.Threading;
@@ -10,6 +9,7 @@ using Verion.Presentation.View.Layout.XamarinForms;
 using Verion.Presentation.View.UseCase;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Void = Verion.Void;
 
 namespace Messenger.View.Menu
 {
