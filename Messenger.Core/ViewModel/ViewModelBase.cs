@@ -6,6 +6,9 @@ using Void = Verion.Void;
 
 namespace Messenger.Core.ViewModel
 {
+    /// <summary>
+    /// The base of the app's view models: a screen's run, from which its buttons open other screens.
+    /// </summary>
     public abstract class ViewModelBase : PresentationModelBase<Void, Void>
     {
         /// <summary>
@@ -28,14 +31,6 @@ namespace Messenger.Core.ViewModel
                     definirEstado(EstadosDoBotao.Erro);
                 }
             });
-        }
-
-        /// <summary>
-        /// A button that ends this screen's run, back to the screen that opened it.
-        /// </summary>
-        protected ICommand Voltar()
-        {
-            return new Command(() => Complete(default(Void)));
         }
     }
 }

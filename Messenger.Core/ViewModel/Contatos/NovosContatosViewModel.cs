@@ -1,14 +1,6 @@
-using System.Windows.Input;
-
 namespace Messenger.Core.ViewModel.Contatos
 {
-    public class NovosContatosViewModel : ViewModelBase
+    public class NovosContatosViewModel : TelaViewModelBase
     {
-        public NovosContatosViewModel()
-        {
-            BtnVoltar = Voltar();
-        }
-
-        public ICommand BtnVoltar { get; }
     }
 }

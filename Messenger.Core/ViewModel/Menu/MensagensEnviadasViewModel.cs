@@ -1,14 +1,6 @@
-using System.Windows.Input;
-
 namespace Messenger.Core.ViewModel.Menu
 {
-    public class MensagensEnviadasViewModel : ViewModelBase
+    public class MensagensEnviadasViewModel : TelaViewModelBase
     {
-        public MensagensEnviadasViewModel()
-        {
-            BtnVoltar = Voltar();
-        }
-
-        public ICommand BtnVoltar { get; }
     }
 }

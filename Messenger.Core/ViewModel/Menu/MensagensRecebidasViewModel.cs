@@ -1,14 +1,6 @@
-using System.Windows.Input;
-
 namespace Messenger.Core.ViewModel.Menu
 {
-    public class MensagensRecebidasViewModel : ViewModelBase
+    public class MensagensRecebidasViewModel : TelaViewModelBase
     {
-        public MensagensRecebidasViewModel()
-        {
-            BtnVoltar = Voltar();
-        }
-
-        public ICommand BtnVoltar { get; }
     }
 }
